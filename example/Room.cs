@@ -75,7 +75,7 @@ public static class Room
 
 	static string Number(float value) => value.ToString("0.00", CultureInfo.InvariantCulture);
 
-	static string Skin(GameObject obj) => obj.renderer.material.mainTexture?.name ?? "-";
+	public static string Skin(GameObject obj) => obj.renderer.material.mainTexture?.name ?? "-";
 
 	static string Shown(string tag) => GameObject.FindGameObjectsWithTag(tag).All(o => o.renderer.enabled) ? "shown" : "hidden";
 }

@@ -11,8 +11,6 @@ public class RoomTests
 
 	static string[] Shown(string tag) => GameObject.FindGameObjectsWithTag(tag).Select(o => o.name).ToArray();
 
-	static string Skin(GameObject obj) => obj.renderer.material.mainTexture?.name;
-
 	void Deliver(params string[] lines)
 	{
 		foreach (var line in lines) Room.Deliver(home, line);
@@ -31,8 +29,8 @@ public class RoomTests
 	public void Pictures()
 	{
 		Deliver("a", "ChangeLeftColor Pic7");
-		Assert.Equal("pic1texture", Skin(home.right));
-		Assert.Equal("pic7texture", Skin(home.left));
+		Assert.Equal("pic1texture", Room.Skin(home.right));
+		Assert.Equal("pic7texture", Room.Skin(home.left));
 	}
 
 	[Fact]
@@ -40,9 +38,9 @@ public class RoomTests
 	{
 		Deliver("z", "b", "m", "ChangeChairColor Chair2", "ChangeDoorColor Door1");
 		Assert.Equal(new[] { "bluetexture", "check1texture", "bed3texture", "chair2texture", "door1texture" },
-			new[] { home.wall, home.floor, home.bed, home.chair, home.door }.Select(Skin));
+			new[] { home.wall, home.floor, home.bed, home.chair, home.door }.Select(Room.Skin));
 		Deliver("ChangeFloorColor Wood");
-		Assert.Equal("woodtexture", Skin(home.floor));
+		Assert.Equal("woodtexture", Room.Skin(home.floor));
 	}
 
 	[Fact]
@@ -112,7 +110,7 @@ public class RoomTests
 	{
 		home.wall.tag = "Untagged";
 		Deliver("z");
-		Assert.Null(Skin(home.wall));
+		Assert.Equal("-", Room.Skin(home.wall));
 	}
 
 	[Fact]
