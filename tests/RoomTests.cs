@@ -9,7 +9,7 @@ public class RoomTests
 {
 	readonly HomeSwitch home = Room.Load();
 
-	static string[] Shown(string tag) => GameObject.FindGameObjectsWithTag(tag).Select(o => o.name).ToArray();
+	static string[] ActiveNames(string tag) => GameObject.FindGameObjectsWithTag(tag).Select(o => o.name).ToArray();
 
 	void Deliver(params string[] lines)
 	{
@@ -20,9 +20,9 @@ public class RoomTests
 	public void SwitchCamera()
 	{
 		Deliver("e");
-		Assert.Equal(new[] { "Camera3" }, Shown("CameraTag"));
+		Assert.Equal(new[] { "Camera3" }, ActiveNames("CameraTag"));
 		Deliver("ChangeCameraColor Cam9");
-		Assert.Equal(new[] { "Camera9" }, Shown("CameraTag"));
+		Assert.Equal(new[] { "Camera9" }, ActiveNames("CameraTag"));
 	}
 
 	[Fact]
@@ -74,10 +74,11 @@ public class RoomTests
 	[Fact]
 	public void Effects()
 	{
+		var effects = GameObject.FindGameObjectsWithTag("AsterTag").Concat(GameObject.FindGameObjectsWithTag("SparkTag")).ToArray();
 		Deliver("SetAster no", "SetSpark no");
-		Assert.All(GameObject.FindGameObjectsWithTag("AsterTag").Concat(GameObject.FindGameObjectsWithTag("SparkTag")), o => Assert.False(o.renderer.enabled));
+		Assert.All(effects, o => Assert.False(o.renderer.enabled));
 		Deliver("SetAster yes", "SetSpark yes");
-		Assert.All(GameObject.FindGameObjectsWithTag("AsterTag").Concat(GameObject.FindGameObjectsWithTag("SparkTag")), o => Assert.True(o.renderer.enabled));
+		Assert.All(effects, o => Assert.True(o.renderer.enabled));
 	}
 
 	[Fact]
