@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 public class HomeSwitch: MonoBehaviour {
@@ -155,11 +156,11 @@ public class HomeSwitch: MonoBehaviour {
 
 	/// <summary>
 	/// Takes a string so it can be called by message. float.TryParse sets camOffsetFactor to 0 when
-	/// parsing fails, which puts the camera at the far left (x = -2). Parsing uses the current
-	/// culture.
+	/// parsing fails, which puts the camera at the far left (x = -2). Parsing takes a dot as the
+	/// decimal mark whatever the device's culture.
 	/// </summary>
 	public void SetCamOffset(string offset) {
-		float.TryParse(offset, out camOffsetFactor);
+		float.TryParse(offset, NumberStyles.Float, CultureInfo.InvariantCulture, out camOffsetFactor);
 	}
 
 	/// <summary>
@@ -681,7 +682,7 @@ public void ChangeDoorColor(string opt) {
 		string[] arr = xy.Split(',');
 		// The y value is flipped because Unity screen space starts at the bottom left, e.g. on a
 		// 1920-pixel-high screen an input y of 200 becomes 1720.
-		Vector3 xyvalue = new Vector3(float.Parse(arr[0]), Screen.height - float.Parse(arr[1]), 0);
+		Vector3 xyvalue = new Vector3(float.Parse(arr[0], CultureInfo.InvariantCulture), Screen.height - float.Parse(arr[1], CultureInfo.InvariantCulture), 0);
 		// The label is optional; without it the coordinates are still parsed but not shown.
 		if (touchCoord != null) {
 		    touchCoord.text = "(" + xyvalue.x + "," + xyvalue.y + ")";

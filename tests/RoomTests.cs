@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -14,6 +15,15 @@ public class RoomTests
 	void Deliver(params string[] lines)
 	{
 		foreach (var line in lines) Room.Deliver(home, line);
+	}
+
+	// A device whose culture takes a comma as the decimal mark and a dot as the group separator.
+	void DeliverOnCommaDevice(params string[] lines)
+	{
+		var culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		try { Deliver(lines); }
+		finally { CultureInfo.CurrentCulture = culture; }
 	}
 
 	[Fact]
@@ -60,6 +70,8 @@ public class RoomTests
 		Assert.InRange(home.transform.position.x, -2.0f, -1.5f);
 		Deliver("SetSimulateCamOffset LEFT");
 		Assert.InRange(home.transform.position.x, -0.2f, 0);
+		DeliverOnCommaDevice("SetSimulateCamOffset LEFT");
+		Assert.InRange(home.transform.position.x, 1.5f, 2.0f);
 	}
 
 	[Fact]
@@ -86,6 +98,8 @@ public class RoomTests
 	{
 		Deliver("SendTouchXY 100,200");
 		Assert.Equal("(100,1720)", home.touchCoord.text);
+		DeliverOnCommaDevice("SendTouchXY 100.5,200");
+		Assert.Equal("(100,5,1720)", home.touchCoord.text);
 	}
 
 	[Fact]
