@@ -369,9 +369,9 @@ public class HomeSwitch: MonoBehaviour {
 		bool opt2;
 		if(opt == "yes") opt2 = true;
 		else opt2 = false;
-		GameObject[] asterboid = GameObject.FindGameObjectsWithTag("AsterTag");
-		foreach (GameObject asterboidObj in asterboid) {
-			asterboidObj.renderer.enabled = opt2;
+		GameObject[] asteroid = GameObject.FindGameObjectsWithTag("AsterTag");
+		foreach (GameObject asteroidObj in asteroid) {
+			asteroidObj.renderer.enabled = opt2;
 			
 		}
 	}
