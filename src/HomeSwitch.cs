@@ -60,7 +60,7 @@ public class HomeSwitch: MonoBehaviour {
 
 	public float scaleFactor = 4.0f;
 	float camOffsetFactor = 0.5f;
-	public float camSpeed = 0.1f; // cam interplolation speed
+	public float camSpeed = 0.1f; // cam interpolation speed
 
     private void Update() {
     if (Input.GetKeyDown("q")) {
