@@ -212,15 +212,12 @@ public class HomeSwitch: MonoBehaviour {
 	/// "yes" disables the Accel component on accamera1 and any other string enables it.
 	/// </summary>
 	public void SetAccel(string opt) {
-		bool opt2;
 		if(opt == "yes")
 		{
-			opt2 = false;
 			accamera1.GetComponent<Accel>().enabled = false;
 		}
 		else
 		{
-			opt2 = true;
 			accamera1.GetComponent<Accel>().enabled = true;
 		}
 	}
